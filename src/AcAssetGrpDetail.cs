@@ -40,7 +40,9 @@ namespace AssetUI
 
         public AcAssetGrpDetail(string paramDisplayID)
             : base(paramDisplayID)
-        {}
+        {
+            InitializeComponent();
+        }
         #endregion constructors
 
         #region Form controls events
@@ -288,10 +290,9 @@ namespace AssetUI
                                  for (int iCtrl = 0; iCtrl < errorData.Tables[0].Rows.Count; iCtrl++)
                                  {
                                      // Each error row has a Responsetype: only type 1 messages are
-                                     // appended to the error box, and the numbering uses the
-                                     // zero-based row index, so the first message shows as "0. ".
+                                     // appended to the error box, numbered from 1.
                                      if (int.Parse(errorData.Tables[0].Rows[iCtrl]["Responsetype"].ToString()) == 1)
-                                         txtErrorDatas.Text = txtErrorDatas.Text.ToString() + iCtrl + ". " + errorData.Tables[0].Rows[iCtrl]["ErrorMsg"].ToString() + "\r\n";
+                                         txtErrorDatas.Text = txtErrorDatas.Text.ToString() + (iCtrl + 1) + ". " + errorData.Tables[0].Rows[iCtrl]["ErrorMsg"].ToString() + "\r\n";
                                  }
                                  //Checking whether the Errors are Possible to Forceful Save
                                  for (int iCtrl = 0; iCtrl < errorData.Tables[0].Rows.Count; iCtrl++)
