@@ -88,7 +88,11 @@ namespace AssetUI
         private void showDetail(BaseForm detail)
         {
             detail.MdiParent = MdiParent;
-            detail.FormClosed += delegate { Activate(); };
+            detail.FormClosed += delegate
+            {
+                loadList();
+                Activate();
+            };
             detail.Show();
         }
         #endregion list functions

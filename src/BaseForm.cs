@@ -221,9 +221,9 @@ namespace WinUI.Base_Forms
             return entry == EntryEnum.View && !string.IsNullOrEmpty(displayID);
         }
 
-        private void toolClick(object sender, ToolStripItemClickedEventArgs e)
+        private void toolClick(object sender, EventArgs e)
         {
-            switch (e.ClickedItem.Name)
+            switch (((ToolStripItem)sender).Name)
             {
                 case "Add": add(); break;
                 case "Modify": modify(); break;
@@ -271,16 +271,15 @@ namespace WinUI.Base_Forms
             toolStrip = new ToolStrip { Name = "toolStrip", Dock = DockStyle.Fill };
             foreach (string tool in new string[] { "Add", "Modify", "Delete", "Print", "Refresh", "Find", "Save", "Reset", "Back" })
             {
-                toolStrip.Items.Add(new ToolStripButton(tool) { Name = tool });
+                toolStrip.Items.Add(new ToolStripButton(tool, null, toolClick) { Name = tool });
             }
-            toolStrip.ItemClicked += toolClick;
             _BaseForm_Toolbars_Dock_Area_Top.Controls.Add(toolStrip);
             txtErrorDatas = new TextBox { Multiline = true, ReadOnly = true, Visible = false, ForeColor = Color.Red, Name = "txtErrorDatas" };
             ucGroupBox1 = new UltraGroupBox();
-            lblEdt = new Label { Location = new Point(3, 12) };
-            cmdReset = new Button { Text = "Reset" };
+            lblEdt = new Label { Name = "lblEdt", Location = new Point(3, 12) };
+            cmdReset = new Button { Name = "cmdReset", Text = "Reset" };
             cmdReset.Click += delegate { reset(); };
-            cmdExit = new Button { Text = "Exit" };
+            cmdExit = new Button { Name = "cmdExit", Text = "Exit" };
             cmdExit.Click += delegate { Close(); };
             ucGroupBox1.Controls.AddRange(new Control[] { cmdReset, cmdExit, lblEdt });
             txtEntBy = new UCTextEditor();

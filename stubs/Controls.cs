@@ -8,6 +8,14 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraTextEditor : TextBox, ISupportInitialize
     {
         public new UIElementBorderStyle BorderStyle { get; set; }
+
+        /// <summary>Upper casing applies to text set from code too, as in the vendor's editor.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = CharacterCasing == CharacterCasing.Upper && value != null ? value.ToUpper() : value; }
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }

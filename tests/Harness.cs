@@ -97,10 +97,20 @@ namespace Tests
             return shown;
         }
 
-        public static DataRow record(string id)
+        /// <summary>The stored row whose column holds value, or null.</summary>
+        public static DataRow record(string value, string column = "AssetMastId")
         {
-            DataTable table = DataAccess.select("select * from AssetMast where AssetMastId = @p0", id).Tables[0];
+            DataTable table = DataAccess.select("select * from AssetMast where " + column + " = @p0", value).Tables[0];
             return table.Rows.Count == 0 ? null : table.Rows[0];
+        }
+
+        /// <summary>Stores a record as another user would and returns its id.</summary>
+        public static string insert(string name, int type, string secId, string parentID = null)
+        {
+            string id = BusinessRules.BusinessHelper.getTranNumber();
+            DataAccess.execute("insert into AssetMast values (@p0, @p1, @p2, @p3, @p4, @p5)",
+                id, name, parentID, secId, type == 1 ? MainForm.groupMenuID : MainForm.subGroupMenuID, type);
+            return id;
         }
 
         public static string unique(string prefix)
