@@ -18,6 +18,7 @@ namespace AssetUI
 
         public AssetCommonList()
         {
+            ClientSize = new System.Drawing.Size(560, 320);
             grdList = new DataGridView { Name = "grdList", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
             grdList.CellDoubleClick += delegate { open(); };
