@@ -18,8 +18,7 @@ namespace Tests
         [Fact]
         public void newGroupIsSavedAndListed()
         {
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
                 AssetCommonList list = Harness.openList(main, "Asset Group");
                 AcAssetGrpDetail detail = Harness.listButton(list, "New");
@@ -43,15 +42,11 @@ namespace Tests
                 Assert.Equal(1, saved["Type"]);
                 Assert.Equal(MainForm.groupMenuID, saved["Mid"]);
                 Assert.Equal("S12", saved["SecId"]);
-                Assert.Equal("View Mode", Harness.find<Label>(detail, "lblEdt").Text);
+                Assert.Equal("View Mode", Harness.mode(detail));
 
                 detail.Close();
                 Application.DoEvents();
                 Harness.choose(list, detail.displayID);
-            }
-            finally
-            {
-                main.Close();
             }
         }
 
@@ -59,8 +54,7 @@ namespace Tests
         public void newSubGroupNeedsItsMainGroup()
         {
             string group = Harness.insert(Harness.unique("GROUP"), 1, "S11");
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
                 AcAssetGrpDetail detail = Harness.listButton(Harness.openList(main, "Asset Sub Group"), "New");
                 UCComboBox cmbParentID = Harness.find<UCComboBox>(detail, "cmbParentID");
@@ -83,18 +77,13 @@ namespace Tests
                 Harness.tool(detail, "Add");
                 Assert.Equal("S12", cmbSecId.Value);
             }
-            finally
-            {
-                main.Close();
-            }
         }
 
         [Fact]
         public void newSubGroupFromTheGroupListIsLockedToItsGroup()
         {
             string group = Harness.insert(Harness.unique("GROUP"), 1, "S11");
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
                 AssetCommonList list = Harness.openList(main, "Asset Group");
                 Harness.choose(list, group);
@@ -104,10 +93,6 @@ namespace Tests
                 Assert.Equal(group, cmbParentID.Value);
                 Assert.False(cmbParentID.Enabled);
             }
-            finally
-            {
-                main.Close();
-            }
         }
 
         [Fact]
@@ -116,21 +101,14 @@ namespace Tests
             string group = Harness.insert(Harness.unique("GROUP"), 1, "S11");
             string name = Harness.unique("SUB");
             string sub = Harness.insert(name, 2, "S21", group);
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
-                AssetCommonList list = Harness.openList(main, "Asset Sub Group");
-                Harness.choose(list, sub);
-                AcAssetGrpDetail detail = Harness.listButton(list, "Open");
+                AcAssetGrpDetail detail = Harness.openRecord(main, sub, "Asset Sub Group");
                 Assert.Equal("ASSET SUB GROUP MASTER", detail.Text);
                 Assert.Equal("Sub.Group Name", Harness.find<Label>(detail, "labelName").Text);
                 Assert.Equal(name, Harness.find<UCTextEditor>(detail, "txtName").Text);
                 Assert.Equal("S21", Harness.find<UCComboBox>(detail, "cmbSecId").Value);
                 Assert.Equal(group, Harness.find<UCComboBox>(detail, "cmbParentID").Value);
-            }
-            finally
-            {
-                main.Close();
             }
         }
 
@@ -138,12 +116,9 @@ namespace Tests
         public void modifyUpdatesTheRecord()
         {
             string id = Harness.insert(Harness.unique("GROUP"), 1, "S12");
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
-                AssetCommonList list = Harness.openList(main, "Asset Group");
-                Harness.choose(list, id);
-                AcAssetGrpDetail detail = Harness.listButton(list, "Open");
+                AcAssetGrpDetail detail = Harness.openRecord(main, id);
                 Harness.tool(detail, "Modify");
                 UCComboBox cmbSecId = Harness.find<UCComboBox>(detail, "cmbSecId");
                 Assert.Equal(new[] { "S11", "S12" }, listed(cmbSecId, "SecId"));
@@ -155,28 +130,17 @@ namespace Tests
                 Assert.Equal(name, Harness.record(id)["Name"]);
                 Assert.Equal("S12", Harness.record(id)["SecId"]);
             }
-            finally
-            {
-                main.Close();
-            }
         }
 
         [Fact]
         public void deleteIsRestricted()
         {
             string id = Harness.insert(Harness.unique("GROUP"), 1, "S11");
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
-                AssetCommonList list = Harness.openList(main, "Asset Group");
-                Harness.choose(list, id);
-                AcAssetGrpDetail detail = Harness.listButton(list, "Open");
+                AcAssetGrpDetail detail = Harness.openRecord(main, id);
                 Assert.Equal(new[] { "Deleting Asset Master Or Group is restricted" }, Harness.answering(() => Harness.tool(detail, "Delete")));
                 Assert.NotNull(Harness.record(id));
-            }
-            finally
-            {
-                main.Close();
             }
         }
     }

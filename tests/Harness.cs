@@ -42,6 +42,20 @@ namespace Tests
             return list.MdiParent.MdiChildren.OfType<AcAssetGrpDetail>().Last();
         }
 
+        /// <summary>Opens the saved record from the list of the menu item.</summary>
+        public static AcAssetGrpDetail openRecord(MainForm main, string id, string menuItem = "Asset Group")
+        {
+            AssetCommonList list = openList(main, menuItem);
+            choose(list, id);
+            return listButton(list, "Open");
+        }
+
+        /// <summary>The entry mode the form shows.</summary>
+        public static string mode(Form detail)
+        {
+            return find<Label>(detail, "lblEdt").Text;
+        }
+
         /// <summary>Makes the list's row of that record current.</summary>
         public static void choose(AssetCommonList list, string id)
         {

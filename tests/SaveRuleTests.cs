@@ -45,18 +45,13 @@ namespace Tests
         {
             string name = Harness.unique("DUP");
             Harness.insert(name, 1, "S11");
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
                 AcAssetGrpDetail detail = newGroup(main, name, "S11");
                 Harness.tool(detail, "Save");
                 Assert.Equal("1. The name " + name + " is already used in this section\r\n", errorBox(detail));
                 Assert.Equal(1, stored(name));
                 Assert.Equal(name, Harness.find<UCTextEditor>(detail, "txtName").Text);
-            }
-            finally
-            {
-                main.Close();
             }
         }
 
@@ -65,8 +60,7 @@ namespace Tests
         {
             string name = Harness.unique("WARN");
             Harness.insert(name, 1, "S12");
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
                 AcAssetGrpDetail detail = newGroup(main, name, "S11");
                 Assert.Equal(new[] { "Warnings" }, save(detail, DialogResult.Cancel));
@@ -76,11 +70,7 @@ namespace Tests
                 save(detail, DialogResult.OK);
                 Assert.Equal(2, stored(name));
                 Assert.Equal("S11", Harness.record(detail.displayID)["SecId"]);
-                Assert.Equal("View Mode", Harness.find<Label>(detail, "lblEdt").Text);
-            }
-            finally
-            {
-                main.Close();
+                Assert.Equal("View Mode", Harness.mode(detail));
             }
         }
 
@@ -89,8 +79,7 @@ namespace Tests
         {
             string name = Harness.unique("APPROVE");
             Harness.insert(name, 1, "S12");
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
                 AcAssetGrpDetail detail = newGroup(main, name, "S11");
                 Assert.Equal(new[] { "Warnings", "Record has transferred for Approval" }, save(detail, DialogResult.Ignore));
@@ -99,11 +88,7 @@ namespace Tests
                 Assert.Equal(MainForm.groupMenuID, pending.Rows[0]["Mid"]);
                 Assert.Equal("Add", pending.Rows[0]["Entry"]);
                 Assert.Equal("", Harness.find<UCTextEditor>(detail, "txtName").Text);
-                Assert.Equal("Add Mode", Harness.find<Label>(detail, "lblEdt").Text);
-            }
-            finally
-            {
-                main.Close();
+                Assert.Equal("Add Mode", Harness.mode(detail));
             }
         }
 
@@ -113,12 +98,9 @@ namespace Tests
             string taken = Harness.unique("TAKEN");
             Harness.insert(taken, 1, "S11");
             string id = Harness.insert(Harness.unique("MINE"), 1, "S11");
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
-                AssetCommonList list = Harness.openList(main, "Asset Group");
-                Harness.choose(list, id);
-                AcAssetGrpDetail detail = Harness.listButton(list, "Open");
+                AcAssetGrpDetail detail = Harness.openRecord(main, id);
                 Harness.tool(detail, "Modify");
                 UCTextEditor txtName = Harness.find<UCTextEditor>(detail, "txtName");
                 string mine = txtName.Text;
@@ -129,28 +111,19 @@ namespace Tests
                 txtName.Text = mine;
                 Harness.tool(detail, "Save");
                 Assert.Null(errorBox(detail));
-                Assert.Equal("View Mode", Harness.find<Label>(detail, "lblEdt").Text);
-            }
-            finally
-            {
-                main.Close();
+                Assert.Equal("View Mode", Harness.mode(detail));
             }
         }
 
         [Fact]
         public void databaseFailureReachesTheUser()
         {
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
                 AcAssetGrpDetail detail = newGroup(main, new string('X', 60), "S11");
                 string[] shown = Harness.answering(() => Harness.tool(detail, "Save")).ToArray();
                 Assert.Contains("value too long", shown.Single());
                 Assert.Equal(shown.Single(), errorBox(detail));
-            }
-            finally
-            {
-                main.Close();
             }
         }
     }

@@ -10,8 +10,7 @@ namespace Tests
         [Fact]
         public void menuOpensTheListsOnlyWithTheMenuRight()
         {
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
                 Assert.Equal("Asset Group Master List", Harness.openList(main, "Asset Group").Text);
                 Assert.Equal("Asset Sub Group Master List", Harness.openList(main, "Asset Sub Group").Text);
@@ -24,11 +23,6 @@ namespace Tests
                 var shown = Harness.answering(() => Harness.openList(main, "Asset Group"));
                 Assert.Equal(new[] { "You have no right to Asset Group Master List" }, shown);
                 Assert.Empty(main.MdiChildren);
-            }
-            finally
-            {
-                main.Close();
-                Settings.load();
             }
         }
     }

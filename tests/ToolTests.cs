@@ -15,42 +15,29 @@ namespace Tests
             return Harness.find<ToolStrip>(detail, "toolStrip").Items.Cast<ToolStripItem>().Where(i => i.Enabled).Select(i => i.Name).ToArray();
         }
 
-        /// <summary>Opens the saved record from the group list.</summary>
-        private static AcAssetGrpDetail open(MainForm main, string id)
-        {
-            AssetCommonList list = Harness.openList(main, "Asset Group");
-            Harness.choose(list, id);
-            return Harness.listButton(list, "Open");
-        }
-
         [Fact]
         public void toolsFollowTheEntryModeAndResetDropsEdits()
         {
             string name = Harness.unique("RESET");
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
-                AcAssetGrpDetail detail = open(main, Harness.insert(name, 1, "S11"));
+                AcAssetGrpDetail detail = Harness.openRecord(main, Harness.insert(name, 1, "S11"));
                 UCTextEditor txtName = Harness.find<UCTextEditor>(detail, "txtName");
                 Assert.Equal(new[] { "Add", "Modify", "Delete", "Print", "Refresh", "Find", "Back" }, enabledTools(detail));
 
                 Harness.tool(detail, "Modify");
-                Assert.Equal("Modify Mode", Harness.find<Label>(detail, "lblEdt").Text);
+                Assert.Equal("Modify Mode", Harness.mode(detail));
                 txtName.Text = "EDITED";
                 Harness.find<Button>(detail, "cmdReset").PerformClick();
                 Assert.Equal(name, txtName.Text);
-                Assert.Equal("View Mode", Harness.find<Label>(detail, "lblEdt").Text);
+                Assert.Equal("View Mode", Harness.mode(detail));
 
                 Harness.tool(detail, "Add");
                 Assert.Equal(new[] { "Add", "Find", "Save", "Reset", "Back" }, enabledTools(detail));
                 txtName.Text = "TYPED";
                 Harness.tool(detail, "Reset");
                 Assert.Equal("", txtName.Text);
-                Assert.Equal("Add Mode", Harness.find<Label>(detail, "lblEdt").Text);
-            }
-            finally
-            {
-                main.Close();
+                Assert.Equal("Add Mode", Harness.mode(detail));
             }
         }
 
@@ -58,18 +45,13 @@ namespace Tests
         public void refreshShowsAnotherUsersChange()
         {
             string id = Harness.insert(Harness.unique("OLD"), 1, "S11");
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
-                AcAssetGrpDetail detail = open(main, id);
+                AcAssetGrpDetail detail = Harness.openRecord(main, id);
                 string name = Harness.unique("NEW");
                 DataAccess.execute("update AssetMast set Name = @p1 where AssetMastId = @p0", id, name);
                 Harness.tool(detail, "Refresh");
                 Assert.Equal(name, Harness.find<UCTextEditor>(detail, "txtName").Text);
-            }
-            finally
-            {
-                main.Close();
             }
         }
 
@@ -78,8 +60,7 @@ namespace Tests
         {
             string name = Harness.unique("FOUND");
             string id = Harness.insert(name, 1, "S12");
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
                 AcAssetGrpDetail detail = Harness.listButton(Harness.openList(main, "Asset Group"), "New");
                 Harness.answering(() => Harness.tool(detail, "Find"), dialog =>
@@ -90,11 +71,7 @@ namespace Tests
                 });
                 Assert.Equal(name, Harness.find<UCTextEditor>(detail, "txtName").Text);
                 Assert.Equal("S12", Harness.find<UCComboBox>(detail, "cmbSecId").Value);
-                Assert.Equal("View Mode", Harness.find<Label>(detail, "lblEdt").Text);
-            }
-            finally
-            {
-                main.Close();
+                Assert.Equal("View Mode", Harness.mode(detail));
             }
         }
 
@@ -102,10 +79,9 @@ namespace Tests
         public void printPreviewsTheRecordOnScreen()
         {
             string name = Harness.unique("PRINTED");
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
-                AcAssetGrpDetail detail = open(main, Harness.insert(name, 1, "S11"));
+                AcAssetGrpDetail detail = Harness.openRecord(main, Harness.insert(name, 1, "S11"));
                 string shownName = null;
                 Harness.answering(() => Harness.tool(detail, "Print"), dialog =>
                 {
@@ -117,17 +93,12 @@ namespace Tests
                 Assert.Equal(name, Harness.find<UCTextEditor>(detail, "txtName").Text);
                 Assert.Contains("Print", enabledTools(detail));
             }
-            finally
-            {
-                main.Close();
-            }
         }
 
         [Fact]
         public void backAndExitCloseTheForm()
         {
-            MainForm main = Harness.start();
-            try
+            using (MainForm main = Harness.start())
             {
                 AssetCommonList list = Harness.openList(main, "Asset Group");
                 AcAssetGrpDetail detail = Harness.listButton(list, "New");
@@ -138,10 +109,6 @@ namespace Tests
                 detail = Harness.listButton(list, "New");
                 Harness.find<Button>(detail, "cmdExit").PerformClick();
                 Assert.True(detail.IsDisposed);
-            }
-            finally
-            {
-                main.Close();
             }
         }
     }
