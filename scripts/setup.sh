@@ -15,7 +15,7 @@ fi
 
 cluster=$(pg_lsclusters -h | head -1)
 pg_ctlcluster ${cluster%% *} main start 2>/dev/null || true
-until pg_isready -q -h localhost; do sleep 1; done
+for try in $(seq 30); do pg_isready -q -h localhost && break; sleep 1; done
 runuser -u postgres -- psql -q -c "do \$\$ begin create role asset login password 'asset'; exception when duplicate_object then null; end \$\$"
 runuser -u postgres -- psql -qtA -c "select 1 from pg_database where datname = 'assetdb'" | grep -q 1 \
     || runuser -u postgres -- createdb -O asset assetdb
