@@ -44,7 +44,6 @@ namespace AssetUI
             {
                 ((ToolStrip)Controls["tools"]).Items.Add("New Sub Group", null, delegate { newSubGroup(); });
             }
-            loadList();
             Show();
         }
 
