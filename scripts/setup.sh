@@ -13,8 +13,13 @@ if [ -n "$missing" ]; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing xauth >/dev/null
 fi
 
-cluster=$(pg_lsclusters -h | head -1)
-pg_ctlcluster ${cluster%% *} main start 2>/dev/null || true
+# Version, name, port and status of the first cluster. A cluster that is down owns no socket,
+# so a lock file left by a killed server goes before the start.
+read -r version name port status rest < <(pg_lsclusters -h | head -1)
+if [ "$status" != online ]; then
+    rm -f /var/run/postgresql/.s.PGSQL.$port.lock
+    pg_ctlcluster "$version" "$name" start
+fi
 for try in $(seq 30); do pg_isready -q -h localhost && break; sleep 1; done
 runuser -u postgres -- psql -q -c "do \$\$ begin create role asset login password 'asset'; exception when duplicate_object then null; end \$\$"
 runuser -u postgres -- psql -qtA -c "select 1 from pg_database where datname = 'assetdb'" | grep -q 1 \
