@@ -29,7 +29,7 @@ namespace AssetUI
         private Label label1;
         private Label label2;
         private UCComboBox cmbSecId;
-        private string strOlSecID=string.Empty;
+        private string strOldSecID=string.Empty;
 
         public string paraParentID;
         #region constructors
@@ -157,9 +157,9 @@ namespace AssetUI
                 case EntryEnum.Add:
                     // In Add mode the section defaults to the user's location section, or to the
                     // section of the last saved record once a save has run.
-                    if (strOlSecID != string.Empty)
+                    if (strOldSecID != string.Empty)
                     {
-                        cmbSecId.Value = strOlSecID;
+                        cmbSecId.Value = strOldSecID;
                     }
                     // When a parent id is passed in, the new sub-group is locked to that parent.
                     if (!string.IsNullOrEmpty(paraParentID))
@@ -190,7 +190,7 @@ namespace AssetUI
             WinUIHelper.resetEntryLocationSectionComboData(null,cmbSecId,null,allSectionDs,entry);
             // Captured after the section combo is built so that the first Add defaults to the
             // user's own section.
-            strOlSecID = Common.Settings.locationInfo.SecID;
+            strOldSecID = Common.Settings.locationInfo.SecID;
         }
         protected override void bindControls()
         {
@@ -342,11 +342,11 @@ namespace AssetUI
                          {
                              refreshAfterSave();
 
-                             // displayID and strOlSecID are read from the saved row before view(),
+                             // displayID and strOldSecID are read from the saved row before view(),
                              // because view() clears acAssetGrpDS and reloads it by displayID; the
                              // section kept here becomes the default for the next Add.
                              displayID = acAssetGrpDS.Tables["AssetMast"].Rows[0]["AssetMastId"].ToString();
-                             strOlSecID = acAssetGrpDS.Tables["AssetMast"].Rows[0]["SecId"].ToString();
+                             strOldSecID = acAssetGrpDS.Tables["AssetMast"].Rows[0]["SecId"].ToString();
                              view();
                          }
                      }
