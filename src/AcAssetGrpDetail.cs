@@ -292,7 +292,7 @@ namespace AssetUI
                                      // Each error row has a Responsetype: only type 1 messages are
                                      // appended to the error box, numbered from 1.
                                      if (int.Parse(errorData.Tables[0].Rows[iCtrl]["Responsetype"].ToString()) == 1)
-                                         txtErrorDatas.Text = txtErrorDatas.Text.ToString() + (iCtrl + 1) + ". " + errorData.Tables[0].Rows[iCtrl]["ErrorMsg"].ToString() + "\r\n";
+                                         txtErrorDatas.Text = txtErrorDatas.Text + (iCtrl + 1) + ". " + errorData.Tables[0].Rows[iCtrl]["ErrorMsg"].ToString() + "\r\n";
                                  }
                                  //Checking whether the Errors are Possible to Forceful Save
                                  for (int iCtrl = 0; iCtrl < errorData.Tables[0].Rows.Count; iCtrl++)
